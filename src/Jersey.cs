@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// the teams' jerseys, found in the scene
+public class Jersey : MonoBehaviour {
+}

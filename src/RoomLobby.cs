@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// the room lobby window
+public class RoomLobby : MonoBehaviour {
+}

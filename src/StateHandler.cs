@@ -1,0 +1,2 @@
+// handles a protocol state
+delegate void StateHandler();

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// the toolbar at the screen's edge
+public class Toolbar : MonoBehaviour {
+	public int height;
+}
